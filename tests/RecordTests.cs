@@ -17,6 +17,16 @@ namespace Tests
         }
 
         [Fact]
+        public void CommlossAndCommRestoreAreSeparateFlags()
+        {
+            SonyServer server = new SonyServer();
+            server.CommRestore = false;
+            server.Commloss = true;
+            Assert.True(server.Commloss);
+            Assert.False(server.CommRestore);
+        }
+
+        [Fact]
         public void CameraLimitIsSetOnInitialization()
         {
             Assert.Equal(1000, new SonyCamera().TotalCameras);

@@ -104,8 +104,7 @@ namespace SonyObjects
             }
             set
             {
-                //Deliberatly doing a set with get otherwise value is over written with a false.
-                base.CommRestore = value;
+                base.Commloss = value;
             }
         }
 
