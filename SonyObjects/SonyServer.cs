@@ -14,7 +14,8 @@ using SoftwareHouse.CrossFire.Common.Shared.Utilities;
 namespace SonyObjects 
 {
     /// <summary>
-    /// Record type for one Sony video server. Every override here only delegates to the base class.
+    /// Record type for one Sony video server. Every override here but RemotePort only delegates to
+    /// the base class.
     /// Each one exists to attach Sony-specific persistence defaults, validation, audit behaviour
     /// and screen visibility through attributes.
     /// </summary>
